@@ -60,6 +60,7 @@ public class MenuTests : IDisposable {
 	[Fact]
 	public void SignOutAndInSwitchTheButtons() {
 		Program.Load("unit");
+		Program.Click("");
 		string signedOut = Program.Click("LogoutButton");
 		Assert.Contains(" LoginBtn ", signedOut);
 		Assert.DoesNotContain(" LogOUTbTN ", signedOut);
