@@ -54,6 +54,7 @@ public class PlayServiceExample  : MonoBehaviour {
 			LoginBtn.SetActive(true);
 			
 		}
+		Player.text = playerLabel;
 	}
 	
 	public void LoginButton() {

@@ -64,9 +64,11 @@ public class MenuTests : IDisposable {
 		string signedOut = Program.Click("LogoutButton");
 		Assert.Contains(" LoginBtn ", signedOut);
 		Assert.DoesNotContain(" LogOUTbTN ", signedOut);
+		Assert.EndsWith("| Player: Player disconnected", signedOut);
 		string signedIn = Program.Click("LoginButton");
 		Assert.Contains(" LogOUTbTN ", signedIn);
 		Assert.DoesNotContain(" LoginBtn ", signedIn);
+		Assert.EndsWith("| Player: " + Environment.UserName, signedIn);
 	}
 
 	[Fact]
