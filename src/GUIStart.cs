@@ -10,7 +10,7 @@ public class GUIStart  : MonoBehaviour {
 	public GameObject storeObject;
 	public GameObject boatSelection;
 	public GameObject LoginPlease;
-	private int BestCoin;
+	private int StoredBestScore;
 	/// <summary>
 	/// 0 while the main menu is the active panel, 1 while the GamePlay panel is open; Update
 	/// re-shows MainMenu only in mode 0.
@@ -18,10 +18,10 @@ public class GUIStart  : MonoBehaviour {
 	private int MenuMode;	
 	void Start (){
 		MenuMode = 0;
-		BestCoin = PlayerPrefs.GetInt("BestScore", 0);
+		StoredBestScore = PlayerPrefs.GetInt("BestScore", 0);
 		// Needs PlayServiceExample.instance already set in its Awake before this Start runs.
-		PlayServiceExample.instance.BestScoreSubmit (BestCoin);
-		BestScore.text = BestCoin.ToString();
+		PlayServiceExample.instance.BestScoreSubmit (StoredBestScore);
+		BestScore.text = StoredBestScore.ToString();
 		if (GooglePlayConnection.state == GPConnectionState.STATE_CONNECTED){
 			LoginPlease.SetActive(false);
 			MainMenu.SetActive(true);
