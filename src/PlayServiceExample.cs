@@ -146,7 +146,6 @@ public class PlayServiceExample  : MonoBehaviour {
 	}
 	
 	void OnAchivmentUpdated(CEvent e) {
-		GooglePlayResult result = e.data as GooglePlayResult;
 		
 	}
 	
@@ -169,7 +168,6 @@ public class PlayServiceExample  : MonoBehaviour {
 	}
 		
 	void OnScoreSubmited(CEvent e) {
-		GooglePlayResult result = e.data as GooglePlayResult;
 		
 	}
 		
